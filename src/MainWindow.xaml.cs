@@ -387,21 +387,21 @@ namespace Ark_Scripts_App
         /// segment failed too, not just this one. The three out values are set even when parsing
         /// fails, which is required because they are out parameters.
         /// </summary>
-        public bool parsetry(TextBox box, TextBox box1, TextBox box2, out int segment, out int segment1, out int segment2, int count, ref string errormessage)
+        public bool parsetry(TextBox box, TextBox box1, TextBox box2, out int startlevel, out int endlevel, out int engrams, int segmentnumber, ref string errormessage)
         {
-            if (!int.TryParse(box.Text, out segment))
+            if (!int.TryParse(box.Text, out startlevel))
             {
-                errormessage = errormessage + "Missing Segment " + count + " Start Level\n";
+                errormessage = errormessage + "Missing Segment " + segmentnumber + " Start Level\n";
                 box.BorderBrush = Brushes.Red;
             }
-            if (!int.TryParse(box1.Text, out segment1))
+            if (!int.TryParse(box1.Text, out endlevel))
             {
-                errormessage = errormessage + "Missing Segment " + count + " End Level\n";
+                errormessage = errormessage + "Missing Segment " + segmentnumber + " End Level\n";
                 box1.BorderBrush = Brushes.Red;
             }
-            if (!int.TryParse(box2.Text, out segment2))
+            if (!int.TryParse(box2.Text, out engrams))
             {
-                errormessage = errormessage + "Missing Segment " + count + " Engrams\n";
+                errormessage = errormessage + "Missing Segment " + segmentnumber + " Engrams\n";
                 box2.BorderBrush = Brushes.Red;
             }
             if (errormessage != "")
